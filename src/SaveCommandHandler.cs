@@ -94,9 +94,9 @@ namespace Common.App.Anl.Etiketten
             StringBuilder outbuf = new StringBuilder(1024);
 
             ConfigValues.DestinationManagerGetValue("CMSPATH", outbuf, 1024);
-            // Custom templates always go to Template\anl\etiketten\custom below the configured
+            // Custom templates always go to Template/anl/etiketten/custom below the configured
             // CMSPATH, which is read into a buffer of at most 1024 characters.
-            string destPath = Path.Combine(outbuf.ToString(), "Template\\anl\\etiketten\\custom");
+            string destPath = Path.Combine(outbuf.ToString(), "Template", "anl", "etiketten", "custom");
             
             // gibt's den Ordner schon?
             if (!Directory.Exists(destPath))
@@ -129,6 +129,15 @@ namespace Common.App.Anl.Etiketten
                         // The new name is checked again by SaveCustom, so choosing another
                         // existing name brings up the overwrite question once more.
                         isSaved = SaveNeueVersion();
+                    }
+                    else
+                    {
+                        // überschreiben
+                        _designPanel.Report.SaveLayout(destPath);
+
+                        _designPanel.ReportState = ReportState.Saved;
+
+                        isSaved = true;
                     }
                 }
             }
@@ -182,7 +191,7 @@ namespace Common.App.Anl.Etiketten
                 else
                 {
                     // vom Pfad nur den Namen der Vorlage extrahieren
-                    string vorlageName = _vorlage.Remove(0, _vorlage.LastIndexOf("\\") + 1);
+                    string vorlageName = Path.GetFileName(_vorlage);
 
                     SaveCustom(vorlageName);
                 }
