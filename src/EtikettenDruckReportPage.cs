@@ -1,11 +1,7 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 
-using Dorrinex.Print.PrintContainer.Utils;
-using Common.Business.Anl;
-using Common.Business.Anl.AfA;
 using Common.Business.Anl.Etiketten;
 
 namespace Common.App.Anl.Etiketten
