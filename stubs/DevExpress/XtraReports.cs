@@ -59,7 +59,12 @@ namespace DevExpress.XtraReports.UI
 
         public string[] Lines
         {
-            get { return Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None); }
+            get { return SplitLines(Text); }
+        }
+
+        internal static string[] SplitLines(string text)
+        {
+            return text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
         }
     }
 
@@ -166,7 +171,7 @@ namespace DevExpress.XtraReports.UI
                     foreach (TextBrick brick in page.Bricks)
                     {
                         XFont font = new XFont(brick.Font.Name, brick.Font.Size);
-                        string[] lines = brick.Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+                        string[] lines = XRLabel.SplitLines(brick.Text);
                         for (int i = 0; i < lines.Length; i++)
                         {
                             graphics.DrawString(lines[i], font, XBrushes.Black, brick.Rect.X * scale, brick.Rect.Y * scale + i * font.Height, XStringFormats.TopLeft);
