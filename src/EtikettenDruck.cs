@@ -167,6 +167,14 @@ namespace Common.App.Anl.Etiketten
                             // labels exist.
                             progress.MaxCount = 0;
                             ApplicationFactory.Application.OnRaiseProgress(this, progress);
+                            // The CSV file is the whole output whatever the print target: it is
+                            // closed, so its buffered rows are written, and there is no container
+                            // to print or export.
+                            if (writer != null)
+                            {
+                                writer.Close();
+                                return;
+                            }
                             //Aussteuerung
                             switch (printTarget)
                             {
@@ -197,10 +205,6 @@ namespace Common.App.Anl.Etiketten
                                                 rptContainer.ExportToPdf(fs);
                                                 fs.Close();
                                             }
-                                        }
-                                        else if (csvPath.Length > 0)
-                                        {
-                                            writer.Close();
                                         }
                                     }
                                     break;

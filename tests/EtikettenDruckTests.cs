@@ -86,6 +86,11 @@ namespace Etiketten.Tests
             Assert.Equal(new[] { "1001", "1003", "1002" }, zeilen.Skip(1).Select(zeile => zeile.Split(';')[1]));
             Assert.StartsWith("INV-1001;1001;Bürostuhl;650;Büroeinrichtung;100;Verwaltung;False;0;;False;1;Hauptsitz;SN-4711;70001;\"Möbel Meier; Büroausstattung\";01.01.2026;"
                 + "1;Muster GmbH;anwender;1;Handelsrecht;01.01.2026;31.12.2026;13.12.2026", zeilen[1]);
+
+            // A CSV path makes the CSV file the whole output, also beside a printer and a PDF path.
+            csv = TempDatei(".csv");
+            Starte(row => { row["CSVPath"] = csv; row["PrintTarget"] = "0"; });
+            Assert.Equal(zeilen, File.ReadAllLines(csv));
         }
 
         [Fact]
