@@ -86,6 +86,9 @@ namespace Common.App.Anl.Etiketten
             {
                 _designMdiController.ActiveDesignPanel.CloseReport();
             }
+
+            // ShowDialog does not dispose the form, so its window handles are released here.
+            designForm.Dispose();
         }
 
         /// <summary>
