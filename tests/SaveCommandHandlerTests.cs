@@ -1,7 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
 using Common.App.Anl.Etiketten;
 using DevExpress.XtraReports.UserDesigner;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Etiketten.Tests
@@ -45,6 +47,26 @@ namespace Etiketten.Tests
             Assert.Contains("geändert", File.ReadAllText(kopie));
             Assert.Equal(original, File.ReadAllText(master));
             Assert.Equal(ReportState.Saved, panel.ReportState);
+
+            // The copy now exists: the overwrite question is confirmed with OK ("Überschreiben" is preset).
+            panel.Report.Bands.SelectMany(band => band.Controls).Single(control => control.Name == "BBSUser").Text = "überschrieben";
+            EventHandler bestaetige = (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.OfType<VorlageUberschreiben>().ToArray())
+                {
+                    form.AcceptButton.PerformClick();
+                }
+            };
+            Application.Idle += bestaetige;
+            try
+            {
+                new SaveCommandHandler(panel, true, true, master).HandleCommand(ReportCommand.SaveFile, new object[0]);
+            }
+            finally
+            {
+                Application.Idle -= bestaetige;
+            }
+            Assert.Contains("überschrieben", File.ReadAllText(kopie));
         }
 
         [Fact]
