@@ -332,7 +332,7 @@ namespace Common.App.Anl.Etiketten
         private void PrintToListMan(XtraReport report, string pdfPath)
         {
             PrintContainer printContainer = null;
-            MemoryStream memoryStream = null; ;
+            MemoryStream memoryStream = null;
 
             if (CreatePrintContainer(out printContainer, out memoryStream, report))
             {
